@@ -80,6 +80,7 @@ namespace QuanLyTaiSanCNTT
             this.btn_ketthuc.TabIndex = 4;
             this.btn_ketthuc.Text = "Kết thúc";
             this.btn_ketthuc.UseVisualStyleBackColor = true;
+            this.btn_ketthuc.Click += new System.EventHandler(this.btn_ketthuc_Click);
             // 
             // btn_them
             // 
@@ -89,6 +90,7 @@ namespace QuanLyTaiSanCNTT
             this.btn_them.TabIndex = 0;
             this.btn_them.Text = "Thêm";
             this.btn_them.UseVisualStyleBackColor = true;
+            this.btn_them.Click += new System.EventHandler(this.btn_them_Click);
             // 
             // label7
             // 
@@ -235,6 +237,7 @@ namespace QuanLyTaiSanCNTT
             this.Controls.Add(this.textBox1);
             this.Name = "frm_thanhly";
             this.Text = "Người sử dụng";
+            this.Load += new System.EventHandler(this.frm_thanhly_Load);
             this.groupBox2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgbmh)).EndInit();
             this.ResumeLayout(false);
@@ -246,6 +249,41 @@ namespace QuanLyTaiSanCNTT
             // Every control field stays null until this call creates it, so code touching controls
             // must come after it.
             InitializeComponent();
+        }
+
+        private xuly_thanhly xuly = new xuly_thanhly();
+
+        private void frm_thanhly_Load(object sender, System.EventArgs e)
+        {
+            cbBoxMH.DisplayMember = "MaThietBi";
+            cbBoxMH.DataSource = xuly.doc_bang("ThietBi");
+            dgbmh.DataSource = xuly.doc_bang("ThanhLy");
+        }
+
+        private void btn_them_Click(object sender, System.EventArgs e)
+        {
+            thanhly tl = new thanhly();
+            tl.mathanhly = rchtxtmadieuchuyen.Text;
+            tl.mathietbi = cbBoxMH.Text;
+            tl.nguoisudung = richTextBox1.Text;
+            tl.ngaythanhly = dtpngay.Value.Date;
+            tl.duan = textBox2.Text;
+            tl.thanhphanlinhkien = textBox3.Text;
+            try
+            {
+                xuly.them(tl);
+            }
+            catch (System.Data.Common.DbException ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
+            dgbmh.DataSource = xuly.doc_bang("ThanhLy");
+        }
+
+        private void btn_ketthuc_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
         }
     }
 }
