@@ -18,7 +18,7 @@ namespace QuanLyTaiSanCNTT
             private ComboBox cbBoxMH;
             private DateTimePicker dtpngay;
             private DataGridView dgbmh;
-            private RichTextBox rchtxtmadieuchuyen;
+            private RichTextBox rchtxtmathanhly;
             private Label label5;
             private Label label1;
             private TextBox textBox1;
@@ -51,7 +51,7 @@ namespace QuanLyTaiSanCNTT
             this.cbBoxMH = new ComboBox();
             this.dtpngay = new DateTimePicker();
             this.dgbmh = new DataGridView();
-            this.rchtxtmadieuchuyen = new RichTextBox();
+            this.rchtxtmathanhly = new RichTextBox();
             this.label5 = new Label();
             this.label1 = new Label();
             this.textBox1 = new TextBox();
@@ -152,14 +152,14 @@ namespace QuanLyTaiSanCNTT
             this.dgbmh.Size = new Size(569, 176);
             this.dgbmh.TabIndex = 65;
             // 
-            // rchtxtmadieuchuyen
+            // rchtxtmathanhly
             // 
-            this.rchtxtmadieuchuyen.Location = new Point(142, 77);
-            this.rchtxtmadieuchuyen.Multiline = false;
-            this.rchtxtmadieuchuyen.Name = "rchtxtmadieuchuyen";
-            this.rchtxtmadieuchuyen.Size = new Size(122, 26);
-            this.rchtxtmadieuchuyen.TabIndex = 58;
-            this.rchtxtmadieuchuyen.Text = "";
+            this.rchtxtmathanhly.Location = new Point(142, 77);
+            this.rchtxtmathanhly.Multiline = false;
+            this.rchtxtmathanhly.Name = "rchtxtmathanhly";
+            this.rchtxtmathanhly.Size = new Size(122, 26);
+            this.rchtxtmathanhly.TabIndex = 58;
+            this.rchtxtmathanhly.Text = "";
             // 
             // label5
             // 
@@ -231,7 +231,7 @@ namespace QuanLyTaiSanCNTT
             this.Controls.Add(this.cbBoxMH);
             this.Controls.Add(this.dtpngay);
             this.Controls.Add(this.dgbmh);
-            this.Controls.Add(this.rchtxtmadieuchuyen);
+            this.Controls.Add(this.rchtxtmathanhly);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.textBox1);
@@ -263,7 +263,7 @@ namespace QuanLyTaiSanCNTT
         private void btn_them_Click(object sender, System.EventArgs e)
         {
             thanhly tl = new thanhly();
-            tl.mathanhly = rchtxtmadieuchuyen.Text;
+            tl.mathanhly = rchtxtmathanhly.Text;
             tl.mathietbi = cbBoxMH.Text;
             tl.nguoisudung = richTextBox1.Text;
             tl.ngaythanhly = dtpngay.Value.Date;

@@ -57,7 +57,7 @@ public class thanhly_tests
         using (frm_thanhly f = new frm_thanhly())
         {
             f.Show();
-            tim<RichTextBox>(f, "rchtxtmadieuchuyen").Text = ma;
+            tim<RichTextBox>(f, "rchtxtmathanhly").Text = ma;
             tim<ComboBox>(f, "cbBoxMH").Text = "TB003";
             tim<RichTextBox>(f, "richTextBox1").Text = "Nguyễn Văn A";
             tim<DateTimePicker>(f, "dtpngay").Value = new DateTime(2026, 3, 15);
